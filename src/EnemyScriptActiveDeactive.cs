@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class EnemyScriptActiveDeactive : MonoBehaviour
+{
+	public PatrolJavaScript patrolScript;
+
+	public StaticEnemyAI AIscript;
+
+	private Transform player;
+
+	public Transform enemy;
+
+	public EnemyScriptActiveDeactive()
+	{
+	}
+
+	public virtual void Start()
+	{
+		((Behaviour)patrolScript).enabled = true;
+		((Behaviour)AIscript).enabled = false;
+		player = GameObject.FindWithTag("Player").transform;
+		if ((UnityEngine.Object)player != (UnityEngine.Object)null)
+		{
+			print("Player found");
+		}
+	}
+
+	public virtual void Update()
+	{
+		// The AI runs while the player is closer than StaticEnemyAI.enemyActivationDistance, or
+		// while the death animation plays, so it stays on through the death at any range. This
+		// needs an Animation component.
+		if (Vector3.Distance(enemy.position, player.position) < (float)StaticEnemyAI.enemyActivationDistance || animation.IsPlaying("soldierDieBack") || animation.IsPlaying("soldierDieBack"))
+		{
+			((Behaviour)patrolScript).enabled = false;
+			((Behaviour)AIscript).enabled = true;
+		}
+		else
+		{
+			((Behaviour)patrolScript).enabled = true;
+			((Behaviour)AIscript).enabled = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
