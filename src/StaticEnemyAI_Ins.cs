@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class StaticEnemyAI_Ins : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool isDrawBloodTexture;
+}
