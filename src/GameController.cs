@@ -134,7 +134,7 @@ public class GameController : MonoBehaviour
 			if (GameController.enemiesLeft == 2)
 			{
 				GameController.killed = true;
-				PlayerPrefs.SetInt("Timing", (int)(70f - GameController.timeleft123));
+				PlayerPrefs.SetInt("Timing", (int)(80f - GameController.timeleft123));
 				MonoBehaviour.print("Time");
 			}
 			this.enemies = GameObject.FindGameObjectsWithTag("Enemy");
@@ -147,7 +147,7 @@ public class GameController : MonoBehaviour
 			if (GameController.enemiesLeft == 1)
 			{
 				GameController.killed = true;
-				PlayerPrefs.SetInt("Timing", (int)(80f - GameController.timeleft123));
+				PlayerPrefs.SetInt("Timing", (int)(90f - GameController.timeleft123));
 				MonoBehaviour.print("Time");
 			}
 			this.enemies = GameObject.FindGameObjectsWithTag("Enemy");
@@ -176,6 +176,14 @@ public class GameController : MonoBehaviour
 		StaticEnemyAI.isDrawBloodTexture = false;
 		StaticEnemyAI_Ins.isDrawBloodTexture = false;
 		SniperEnemyAI.isDrawBloodTexture = false;
+	}
+
+	/// <summary>
+	/// Ends the End_texture flash, 0.06 s after OnGUI schedules it.
+	/// </summary>
+	public virtual void destroytexture()
+	{
+		this.endtexture = false;
 	}
 
 	/// <summary>
