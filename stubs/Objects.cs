@@ -40,10 +40,6 @@ namespace UnityEngine
 				gameObject.components.ForEach(c => c.destroyed = true);
 				EngineHost.scene.Remove(gameObject);
 			}
-			else if (obj is Component component)
-			{
-				component.gameObject.components.Remove(component);
-			}
 			obj.destroyed = true;
 		}
 
