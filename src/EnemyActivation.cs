@@ -49,18 +49,20 @@ public class EnemyActivation : MonoBehaviour
 		if (sound)
 		{
 			audio.PlayOneShot(enemyAudio, 10f);
+			sound = false;
 		}
 		if (sound1)
 		{
 			audio.clip = dinoAudio;
 			audio.Play();
 			audio.loop = true;
+			sound1 = false;
 		}
-		// The range is inclusive, so at exactly enemyActivationDistance the enemy chases. Nothing
-		// in this class clears sound.
+		// The range is inclusive, so at exactly enemyActivationDistance the enemy chases. Patrolscript
+		// is still on only on the frame the player comes into range, so the roar plays once a visit.
 		if (Vector3.Distance(player.transform.position, enemy.transform.position) <= (float)enemyActivationDistance)
 		{
-			sound = true;
+			sound = ((Behaviour)Patrolscript).enabled;
 			((Behaviour)Patrolscript).enabled = false;
 			((Behaviour)RunPatrolscript).enabled = true;
 		}

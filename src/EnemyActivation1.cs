@@ -44,18 +44,20 @@ public class EnemyActivation1 : MonoBehaviour
 	{
 		audio.PlayOneShot(enemyAudio, 0f);
 		audio.PlayOneShot(dinoAudio, 0f);
-		// Growl cycle: while the player is in range, delay1 sets sound after a second. sound plays
-		// a one-shot, then delay clears it and sets sound1, which loops dinoAudio.
+		// Growl cycle: a second after the player comes into range, delay1 sets sound. sound plays
+		// one one-shot, then a second later delay sets sound1, which starts dinoAudio looping once.
 		if (sound)
 		{
 			audio.PlayOneShot(enemyAudio, 10f);
 			Invoke("delay", 1f);
+			sound = false;
 		}
 		if (sound1)
 		{
 			audio.clip = dinoAudio;
 			audio.Play();
 			audio.loop = true;
+			sound1 = false;
 		}
 		if (Vector3.Distance(player.transform.position, enemy.transform.position) <= (float)enemyActivationDistance)
 		{
@@ -66,7 +68,10 @@ public class EnemyActivation1 : MonoBehaviour
 				isZombieHit = true;
 				Invoke("ZombieHitPlayer", 0.5f);
 			}
-			Invoke("delay1", 1f);
+			if (((Behaviour)Patrolscript).enabled)
+			{
+				Invoke("delay1", 1f);
+			}
 			((Behaviour)Patrolscript).enabled = false;
 			((Behaviour)RunPatrolscript).enabled = true;
 		}

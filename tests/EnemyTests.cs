@@ -125,10 +125,11 @@ public class EnemyTests
 		activation.enemyAudio = new AudioClip { name = "roar" };
 		EngineHost.Frame(0.1f);
 		EngineHost.Frame(0.1f);
+		EngineHost.Frame(0.1f);
 		Assert.False(activation.Patrolscript.enabled);
 		Assert.True(activation.RunPatrolscript.enabled);
 		Assert.False(activation.enemyScript.enabled);
-		Assert.Contains((activation.enemyAudio, 10f), holder.GetComponent<AudioSource>().played);
+		Assert.Single(holder.GetComponent<AudioSource>().played, p => p == (activation.enemyAudio, 10f));
 		activation.enemy.position = new Vector3(5.5f, 0f, 0f);
 		EngineHost.Frame(0.1f);
 		Assert.True(activation.enemyScript.enabled);
@@ -163,6 +164,8 @@ public class EnemyTests
 		}
 		Assert.True(audio.clip == activation.dinoAudio);
 		Assert.True(audio.loop);
+		Assert.Single(audio.played, p => p == (activation.enemyAudio, 10f));
+		Assert.Single(audio.played, p => p == (activation.dinoAudio, 1f));
 	}
 
 	/// <summary>The switch both EnemyScriptActiveDeactive scripts make, from Start on.</summary>
