@@ -1,8 +1,5 @@
 using System;
-
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Runs one level scene. It holds the countdown and enemy counts in statics shared with other
@@ -35,7 +32,7 @@ public class GameController : MonoBehaviour
 		Time.timeScale = 1f;
 		// FindGameObjectsWithTag returns only active objects, so disabled enemies are not counted.
 		this.enemies = GameObject.FindGameObjectsWithTag("Enemy");
-		GameController.enemiesLeft = Extensions.get_length(this.enemies);
+		GameController.enemiesLeft = this.enemies.Length;
 		// Only scenes 1 to 4 set a time limit. Any other scene keeps whatever timeleft123 held
 		// before, which is 60 on first use.
 		if (Application.loadedLevel == 1)
@@ -126,7 +123,7 @@ public class GameController : MonoBehaviour
 				MonoBehaviour.print("Time");
 			}
 			this.enemies = GameObject.FindGameObjectsWithTag("Enemy");
-			GameController.enemiesLeft = Extensions.get_length(this.enemies);
+			GameController.enemiesLeft = this.enemies.Length;
 		}
 		if (Application.loadedLevel == 2)
 		{
@@ -138,7 +135,7 @@ public class GameController : MonoBehaviour
 				MonoBehaviour.print("Time");
 			}
 			this.enemies = GameObject.FindGameObjectsWithTag("Enemy");
-			GameController.enemiesLeft = Extensions.get_length(this.enemies);
+			GameController.enemiesLeft = this.enemies.Length;
 		}
 		if (Application.loadedLevel == 3)
 		{
@@ -151,7 +148,7 @@ public class GameController : MonoBehaviour
 				MonoBehaviour.print("Time");
 			}
 			this.enemies = GameObject.FindGameObjectsWithTag("Enemy");
-			GameController.enemiesLeft = Extensions.get_length(this.enemies);
+			GameController.enemiesLeft = this.enemies.Length;
 		}
 		if (Application.loadedLevel == 4)
 		{
@@ -163,7 +160,7 @@ public class GameController : MonoBehaviour
 				Debug.Log("Time");
 			}
 			this.enemies = GameObject.FindGameObjectsWithTag("Enemy");
-			GameController.enemiesLeft = Extensions.get_length(this.enemies);
+			GameController.enemiesLeft = this.enemies.Length;
 		}
 	}
 
@@ -210,9 +207,7 @@ public class GameController : MonoBehaviour
 				GUI.DrawTexture(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.05f, (float)Screen.width * 0.17f, (float)Screen.height * 0.07f), this.obsario1);
 				GUI.DrawTexture(new Rect((float)Screen.width * 0.27f, (float)Screen.height * 0.065f, (float)Screen.width * 0.03f, (float)Screen.height * 0.04f), this.killed4);
 			}
-			// Adding the kill count to an empty string through the Boo runtime turns it into its
-			// text.
-			GUI.Label(new Rect((float)Screen.width * 0.25f, (float)Screen.height * 0.061f, (float)Screen.width * 0.4f, (float)Screen.height * 0.4f), RuntimeServices.op_Addition(string.Empty, GameController.kills), this.guiSkin.customStyles[13]);
+			GUI.Label(new Rect((float)Screen.width * 0.25f, (float)Screen.height * 0.061f, (float)Screen.width * 0.4f, (float)Screen.height * 0.4f), GameController.kills.ToString(), this.guiSkin.customStyles[13]);
 			GUI.DrawTexture(new Rect((float)Screen.width * 0.38f, (float)Screen.height * 0.05f, (float)Screen.width * 0.17f, (float)Screen.height * 0.07f), this.time1);
 		}
 		if (this.army)
@@ -432,7 +427,7 @@ public class GameController : MonoBehaviour
 		{
 			GUILayout.BeginArea(new Rect((float)Screen.width * 0.435f, (float)Screen.height * 0.062f, (float)Screen.width * 0.99f, (float)Screen.height * 0.16f));
 			// "f3" keeps three decimals, so 42.5 s reads "42.500".
-			GUILayout.Label(RuntimeServices.op_Addition(string.Empty, GameController.timeleft123.ToString("f3")), this.guiSkin.customStyles[13], new GUILayoutOption[0]);
+			GUILayout.Label(GameController.timeleft123.ToString("f3"), this.guiSkin.customStyles[13], new GUILayoutOption[0]);
 			GUILayout.EndArea();
 			// isclick is false once the level is won or lost, so neither the button nor Escape
 			// (the Android back key) can pause then. With isclick false the short-circuit skips
