@@ -189,7 +189,6 @@ public class GameController : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		if (!GameController.isPause)
 		{
 			if (this.ShowLevelTwoHud)
@@ -229,10 +228,9 @@ public class GameController : MonoBehaviour
 				Time.timeScale = 0f;
 				GUI.DrawTexture(new Rect((float)Screen.width * 0.42f, (float)Screen.height * 0.5f, (float)Screen.width * 0.18f, (float)Screen.height * 0.25f), this.level_complete);
 				GUI.DrawTexture(new Rect((float)Screen.width * 0.3f, (float)Screen.height * 0.1f, (float)Screen.width * 0.4f, (float)Screen.height * 0.8f), this.level_completeBG);
-				// flag is always true, so this simply tests levelClearAD. It limits the
-				// "LevelClear" write to once per controller instance, although this block repeats
-				// every GUI event.
-				if (this.levelClearAD == flag)
+				// This limits the "LevelClear" write to once per controller instance, although this
+				// block repeats every GUI event.
+				if (this.levelClearAD)
 				{
 					PlayerPrefs.SetInt("LevelClear", 1);
 					this.levelClearAD = false;
@@ -264,7 +262,7 @@ public class GameController : MonoBehaviour
 				Time.timeScale = 0f;
 				GUI.DrawTexture(new Rect((float)Screen.width * 0.42f, (float)Screen.height * 0.5f, (float)Screen.width * 0.18f, (float)Screen.height * 0.25f), this.level_complete);
 				GUI.DrawTexture(new Rect((float)Screen.width * 0.3f, (float)Screen.height * 0.1f, (float)Screen.width * 0.4f, (float)Screen.height * 0.8f), this.level_completeBG);
-				if (this.levelClearAD == flag)
+				if (this.levelClearAD)
 				{
 					PlayerPrefs.SetInt("LevelClear", 1);
 					this.levelClearAD = false;
@@ -294,7 +292,7 @@ public class GameController : MonoBehaviour
 				Time.timeScale = 0f;
 				GUI.DrawTexture(new Rect((float)Screen.width * 0.42f, (float)Screen.height * 0.5f, (float)Screen.width * 0.18f, (float)Screen.height * 0.25f), this.level_complete);
 				GUI.DrawTexture(new Rect((float)Screen.width * 0.3f, (float)Screen.height * 0.1f, (float)Screen.width * 0.4f, (float)Screen.height * 0.8f), this.level_completeBG);
-				if (this.levelClearAD == flag)
+				if (this.levelClearAD)
 				{
 					PlayerPrefs.SetInt("LevelClear", 1);
 					this.levelClearAD = false;
@@ -322,7 +320,7 @@ public class GameController : MonoBehaviour
 			if (Application.loadedLevel == 4)
 			{
 				Time.timeScale = 0f;
-				if (this.levelClearAD == flag)
+				if (this.levelClearAD)
 				{
 					PlayerPrefs.SetInt("LevelClear", 1);
 					this.levelClearAD = false;
@@ -363,7 +361,7 @@ public class GameController : MonoBehaviour
 		if (!(GameController.timeleft123 > 0f))
 		{
 			// The same once-only guard, here for the "GameOver" write.
-			if (this.gameOverAD == flag)
+			if (this.gameOverAD)
 			{
 				PlayerPrefs.SetInt("GameOver", 0);
 				this.gameOverAD = false;
