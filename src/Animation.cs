@@ -18,7 +18,7 @@ public class Animation : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        (this.animation)["Allosaurus_Attack01"].speed = 0.5f;
+        this.animation["Allosaurus_Attack01"].speed = 0.5f;
     }
 
     public virtual void Main()

@@ -34,10 +34,10 @@ public class EnemyActivation : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		((Behaviour)Patrolscript).enabled = true;
-		((Behaviour)RunPatrolscript).enabled = false;
+		Patrolscript.enabled = true;
+		RunPatrolscript.enabled = false;
 		player = GameObject.FindWithTag("Player").transform;
-		((Behaviour)enemyScript).enabled = false;
+		enemyScript.enabled = false;
 		audio.PlayOneShot(enemyAudio, 0f);
 		audio.PlayOneShot(dinoAudio, 0f);
 	}
@@ -62,15 +62,15 @@ public class EnemyActivation : MonoBehaviour
 		// is still on only on the frame the player comes into range, so the roar plays once a visit.
 		if (Vector3.Distance(player.transform.position, enemy.transform.position) <= (float)enemyActivationDistance)
 		{
-			sound = ((Behaviour)Patrolscript).enabled;
-			((Behaviour)Patrolscript).enabled = false;
-			((Behaviour)RunPatrolscript).enabled = true;
+			sound = Patrolscript.enabled;
+			Patrolscript.enabled = false;
+			RunPatrolscript.enabled = true;
 		}
 		else if (Vector3.Distance(player.transform.position, enemy.transform.position) > (float)enemyActivationDistance)
 		{
-			((Behaviour)enemyScript).enabled = true;
-			((Behaviour)Patrolscript).enabled = true;
-			((Behaviour)RunPatrolscript).enabled = false;
+			enemyScript.enabled = true;
+			Patrolscript.enabled = true;
+			RunPatrolscript.enabled = false;
 		}
 	}
 

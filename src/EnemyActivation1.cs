@@ -32,10 +32,10 @@ public class EnemyActivation1 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Behaviour)Patrolscript).enabled = true;
-		((Behaviour)RunPatrolscript).enabled = false;
+		Patrolscript.enabled = true;
+		RunPatrolscript.enabled = false;
 		player = GameObject.FindWithTag("Player").transform;
-		((Behaviour)enemyScript).enabled = false;
+		enemyScript.enabled = false;
 		audio.PlayOneShot(enemyAudio, 0f);
 		audio.PlayOneShot(dinoAudio, 0f);
 	}
@@ -68,18 +68,18 @@ public class EnemyActivation1 : MonoBehaviour
 				isZombieHit = true;
 				Invoke("ZombieHitPlayer", 0.5f);
 			}
-			if (((Behaviour)Patrolscript).enabled)
+			if (Patrolscript.enabled)
 			{
 				Invoke("delay1", 1f);
 			}
-			((Behaviour)Patrolscript).enabled = false;
-			((Behaviour)RunPatrolscript).enabled = true;
+			Patrolscript.enabled = false;
+			RunPatrolscript.enabled = true;
 		}
 		else if (Vector3.Distance(player.transform.position, enemy.transform.position) > (float)enemyActivationDistance)
 		{
-			((Behaviour)enemyScript).enabled = true;
-			((Behaviour)Patrolscript).enabled = true;
-			((Behaviour)RunPatrolscript).enabled = false;
+			enemyScript.enabled = true;
+			Patrolscript.enabled = true;
+			RunPatrolscript.enabled = false;
 		}
 	}
 

@@ -85,50 +85,50 @@ public class EnemyRespawner : MonoBehaviour
 		int num = UnityEngine.Random.Range(0, 5);
 		// Respawns happen while the counter is 1 to 4 and each raises it, so the fifth enemy is
 		// the last.
-		if ((UnityEngine.Object)enemyIns1 == (UnityEngine.Object)null && instantiateCounter1 < 5)
+		if (enemyIns1 == null && instantiateCounter1 < 5)
 		{
 			instantiateCounter1++;
 			enemyIns1 = (GameObject)UnityEngine.Object.Instantiate(enemy1, GameObject.Find("EnemyInst_Point1").transform.position, Quaternion.identity);
 		}
-		if ((UnityEngine.Object)enemyIns2 == (UnityEngine.Object)null && instantiateCounter2 < 5)
+		if (enemyIns2 == null && instantiateCounter2 < 5)
 		{
 			instantiateCounter2++;
 			enemyIns2 = (GameObject)UnityEngine.Object.Instantiate(enemy2, GameObject.Find("EnemyInst_Point2").transform.position, Quaternion.identity);
 		}
-		if ((UnityEngine.Object)enemyIns3 == (UnityEngine.Object)null && instantiateCounter3 < 5)
+		if (enemyIns3 == null && instantiateCounter3 < 5)
 		{
 			instantiateCounter3++;
 			enemyIns3 = (GameObject)UnityEngine.Object.Instantiate(enemy3, GameObject.Find("EnemyInst_Point3").transform.position, Quaternion.identity);
 		}
-		if ((UnityEngine.Object)enemyIns4 == (UnityEngine.Object)null && instantiateCounter4 < 5)
+		if (enemyIns4 == null && instantiateCounter4 < 5)
 		{
 			instantiateCounter4++;
 			enemyIns4 = (GameObject)UnityEngine.Object.Instantiate(enemy4, GameObject.Find("EnemyInst_Point4").transform.position, Quaternion.identity);
 		}
-		if ((UnityEngine.Object)enemyIns5 == (UnityEngine.Object)null && instantiateCounter5 < 5)
+		if (enemyIns5 == null && instantiateCounter5 < 5)
 		{
 			instantiateCounter5++;
 			enemyIns5 = (GameObject)UnityEngine.Object.Instantiate(enemy5, GameObject.Find("EnemyInst_Point5").transform.position, Quaternion.identity);
 		}
-		if ((UnityEngine.Object)enemyIns6 == (UnityEngine.Object)null && instantiateCounter6 < 5)
+		if (enemyIns6 == null && instantiateCounter6 < 5)
 		{
 			instantiateCounter6++;
 			enemyIns6 = (GameObject)UnityEngine.Object.Instantiate(enemy6, GameObject.Find("EnemyInst_Point6").transform.position, Quaternion.identity);
 		}
-		if ((UnityEngine.Object)enemyIns7 == (UnityEngine.Object)null && instantiateCounter7 < 5)
+		if (enemyIns7 == null && instantiateCounter7 < 5)
 		{
 			instantiateCounter7++;
 			enemyIns7 = (GameObject)UnityEngine.Object.Instantiate(enemy7, GameObject.Find("EnemyInst_Point7").transform.position, Quaternion.identity);
 		}
 		// Every point has used its five enemies and the last ones are destroyed. Counters stop at
 		// exactly 5, so equality is enough.
-		if (instantiateCounter1 == 5 && instantiateCounter2 == 5 && instantiateCounter3 == 5 && instantiateCounter4 == 5 && instantiateCounter5 == 5 && instantiateCounter6 == 5 && instantiateCounter7 == 5 && (UnityEngine.Object)enemyIns1 == (UnityEngine.Object)null && (UnityEngine.Object)enemyIns2 == (UnityEngine.Object)null && (UnityEngine.Object)enemyIns3 == (UnityEngine.Object)null && (UnityEngine.Object)enemyIns4 == (UnityEngine.Object)null && (UnityEngine.Object)enemyIns5 == (UnityEngine.Object)null && (UnityEngine.Object)enemyIns6 == (UnityEngine.Object)null && (UnityEngine.Object)enemyIns7 == (UnityEngine.Object)null)
+		if (instantiateCounter1 == 5 && instantiateCounter2 == 5 && instantiateCounter3 == 5 && instantiateCounter4 == 5 && instantiateCounter5 == 5 && instantiateCounter6 == 5 && instantiateCounter7 == 5 && enemyIns1 == null && enemyIns2 == null && enemyIns3 == null && enemyIns4 == null && enemyIns5 == null && enemyIns6 == null && enemyIns7 == null)
 		{
 			// After the first count this stays true, because only the guarded branch clears it.
 			AllEnemy_Bool = true;
 			if (AllEnemy_Bool && objectiveFlag)
 			{
-				GameController.Level4Objectives = (int)GameController.Level4Objectives + 1;
+				GameController.Level4Objectives++;
 				AllEnemy_Bool = false;
 				objectiveFlag = false;
 			}

@@ -18,10 +18,10 @@ public class EnemyScriptActiveDeactive : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Behaviour)patrolScript).enabled = true;
-		((Behaviour)AIscript).enabled = false;
+		patrolScript.enabled = true;
+		AIscript.enabled = false;
 		player = GameObject.FindWithTag("Player").transform;
-		if ((UnityEngine.Object)player != (UnityEngine.Object)null)
+		if (player != null)
 		{
 			print("Player found");
 		}
@@ -34,13 +34,13 @@ public class EnemyScriptActiveDeactive : MonoBehaviour
 		// needs an Animation component.
 		if (Vector3.Distance(enemy.position, player.position) < (float)StaticEnemyAI.enemyActivationDistance || animation.IsPlaying("soldierDieBack") || animation.IsPlaying("soldierDieBack"))
 		{
-			((Behaviour)patrolScript).enabled = false;
-			((Behaviour)AIscript).enabled = true;
+			patrolScript.enabled = false;
+			AIscript.enabled = true;
 		}
 		else
 		{
-			((Behaviour)patrolScript).enabled = true;
-			((Behaviour)AIscript).enabled = false;
+			patrolScript.enabled = true;
+			AIscript.enabled = false;
 		}
 	}
 

@@ -18,8 +18,8 @@ public class EnemyScriptActiveDeactive_Ins : MonoBehaviour
 
 	public virtual void Start()
 	{
-		((Behaviour)patrolScript).enabled = true;
-		((Behaviour)AIscript).enabled = false;
+		patrolScript.enabled = true;
+		AIscript.enabled = false;
 		player = GameObject.FindWithTag("Player").transform;
 	}
 
@@ -29,13 +29,13 @@ public class EnemyScriptActiveDeactive_Ins : MonoBehaviour
 		// death clips "Dead_2" and "Dead_HeadShot".
 		if (Vector3.Distance(enemy.position, player.position) < (float)StaticEnemyAI.enemyActivationDistance || animation.IsPlaying("Dead_2") || animation.IsPlaying("Dead_HeadShot"))
 		{
-			((Behaviour)patrolScript).enabled = false;
-			((Behaviour)AIscript).enabled = true;
+			patrolScript.enabled = false;
+			AIscript.enabled = true;
 		}
 		else
 		{
-			((Behaviour)patrolScript).enabled = true;
-			((Behaviour)AIscript).enabled = false;
+			patrolScript.enabled = true;
+			AIscript.enabled = false;
 		}
 	}
 

@@ -305,9 +305,8 @@ public class EnemySpawner : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		// The cast makes the comparison use Unity's overloaded equality, under which a destroyed
-		// object equals null.
-		if ((UnityEngine.Object)enemyIns1 == (UnityEngine.Object)null && startInsEnemy1)
+		// Unity's overloaded equality makes a destroyed object equal null.
+		if (enemyIns1 == null && startInsEnemy1)
 		{
 			// The method is looked up by name, so renaming TopEnemyInvoke1 breaks this without a
 			// compile error.
@@ -318,7 +317,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke1");
 		}
-		if ((UnityEngine.Object)enemyIns2 == (UnityEngine.Object)null && startInsEnemy2)
+		if (enemyIns2 == null && startInsEnemy2)
 		{
 			Invoke("TopEnemyInvoke2", 1f);
 			startInsEnemy2 = false;
@@ -327,7 +326,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke2");
 		}
-		if ((UnityEngine.Object)enemyIns3 == (UnityEngine.Object)null && startInsEnemy3)
+		if (enemyIns3 == null && startInsEnemy3)
 		{
 			Invoke("TopEnemyInvoke3", 6f);
 			startInsEnemy3 = false;
@@ -336,7 +335,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke3");
 		}
-		if ((UnityEngine.Object)enemyIns4 == (UnityEngine.Object)null && startInsEnemy4)
+		if (enemyIns4 == null && startInsEnemy4)
 		{
 			Invoke("TopEnemyInvoke4", 12f);
 			startInsEnemy4 = false;
@@ -345,7 +344,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke4");
 		}
-		if ((UnityEngine.Object)enemyIns5 == (UnityEngine.Object)null && startInsEnemy5)
+		if (enemyIns5 == null && startInsEnemy5)
 		{
 			Invoke("TopEnemyInvoke5", 9f);
 			startInsEnemy5 = false;
@@ -354,7 +353,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke5");
 		}
-		if ((UnityEngine.Object)enemyIns6 == (UnityEngine.Object)null && startInsEnemy6)
+		if (enemyIns6 == null && startInsEnemy6)
 		{
 			Invoke("TopEnemyInvoke6", 18f);
 			startInsEnemy6 = false;
@@ -363,7 +362,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke6");
 		}
-		if ((UnityEngine.Object)enemyIns7 == (UnityEngine.Object)null && startInsEnemy7)
+		if (enemyIns7 == null && startInsEnemy7)
 		{
 			Invoke("TopEnemyInvoke7", 4f);
 			startInsEnemy7 = false;
@@ -372,7 +371,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke7");
 		}
-		if ((UnityEngine.Object)enemyIns8 == (UnityEngine.Object)null && startInsEnemy8)
+		if (enemyIns8 == null && startInsEnemy8)
 		{
 			Invoke("TopEnemyInvoke8", 22f);
 			startInsEnemy8 = false;
@@ -381,7 +380,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke8");
 		}
-		if ((UnityEngine.Object)enemyIns9 == (UnityEngine.Object)null && startInsEnemy9)
+		if (enemyIns9 == null && startInsEnemy9)
 		{
 			Invoke("TopEnemyInvoke9", 4f);
 			startInsEnemy9 = false;
@@ -390,7 +389,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke9");
 		}
-		if ((UnityEngine.Object)enemyIns10 == (UnityEngine.Object)null && startInsEnemy10)
+		if (enemyIns10 == null && startInsEnemy10)
 		{
 			Invoke("TopEnemyInvoke10", 15f);
 			startInsEnemy10 = false;
@@ -399,7 +398,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke10");
 		}
-		if ((UnityEngine.Object)enemyIns11 == (UnityEngine.Object)null && startInsEnemy11)
+		if (enemyIns11 == null && startInsEnemy11)
 		{
 			Invoke("TopEnemyInvoke11", 12f);
 			startInsEnemy11 = false;
@@ -408,7 +407,7 @@ public class EnemySpawner : MonoBehaviour
 		{
 			CancelInvoke("TopEnemyInvoke11");
 		}
-		if ((UnityEngine.Object)enemyIns12 == (UnityEngine.Object)null && startInsEnemy12)
+		if (enemyIns12 == null && startInsEnemy12)
 		{
 			Invoke("TopEnemyInvoke12", 4f);
 			startInsEnemy12 = false;

@@ -23,12 +23,12 @@ public class MIniTanksBulletCollision : MonoBehaviour
 		if (other.gameObject.tag == "Player" || other.gameObject.tag == "Capsule" || other.gameObject.tag == "MainCamera")
 		{
 			isDrawBloodTexture = true;
-			UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 		else
 		{
 			isDrawBloodTexture = false;
-			UnityEngine.Object.Destroy((UnityEngine.Object)gameObject);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 
