@@ -97,8 +97,7 @@ public class EnemyActivation1 : MonoBehaviour
 	public virtual void ZombieHitPlayer()
 	{
 		// Integer Range excludes the upper bound, giving 0 or 1 about equally often.
-		int num = UnityEngine.Random.Range(0, 2);
-		if (num == 0)
+		if (UnityEngine.Random.Range(0, 2) == 0)
 		{
 			audio.PlayOneShot(enemyAudio, 2f);
 		}

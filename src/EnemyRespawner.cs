@@ -82,7 +82,6 @@ public class EnemyRespawner : MonoBehaviour
 
 	public virtual void Update()
 	{
-		int num = UnityEngine.Random.Range(0, 5);
 		// Respawns happen while the counter is 1 to 4 and each raises it, so the fifth enemy is
 		// the last.
 		if (enemyIns1 == null && instantiateCounter1 < 5)
