@@ -10,11 +10,9 @@ using UnityEngine;
 public class EnemySpawner : MonoBehaviour
 {
 	/// <summary>
-	/// Respawn counters, one per point, offset by one: count belongs to point 1, count1 to point 2,
-	/// and count11 to point 12. Each rises by one per respawn.
+	/// Respawn counters, one per point: count1 belongs to point 1 and count12 to point 12. Each
+	/// rises by one per respawn.
 	/// </summary>
-	private int count;
-
 	private int count1;
 
 	private int count2;
@@ -66,6 +64,8 @@ public class EnemySpawner : MonoBehaviour
 	private int count25;
 
 	private int count26;
+
+	private int count27;
 
 	/// <summary>
 	/// Respawns allowed per point after its first enemy. With 1, each point yields two enemies in
@@ -313,7 +313,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke1", 4f);
 			startInsEnemy1 = false;
 		}
-		else if (count >= enemyLimit)
+		else if (count1 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke1");
 		}
@@ -322,7 +322,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke2", 1f);
 			startInsEnemy2 = false;
 		}
-		else if (count1 >= enemyLimit)
+		else if (count2 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke2");
 		}
@@ -331,7 +331,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke3", 6f);
 			startInsEnemy3 = false;
 		}
-		else if (count2 >= enemyLimit)
+		else if (count3 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke3");
 		}
@@ -340,7 +340,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke4", 12f);
 			startInsEnemy4 = false;
 		}
-		else if (count3 >= enemyLimit)
+		else if (count4 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke4");
 		}
@@ -349,7 +349,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke5", 9f);
 			startInsEnemy5 = false;
 		}
-		else if (count4 >= enemyLimit)
+		else if (count5 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke5");
 		}
@@ -358,7 +358,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke6", 18f);
 			startInsEnemy6 = false;
 		}
-		else if (count5 >= enemyLimit)
+		else if (count6 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke6");
 		}
@@ -367,7 +367,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke7", 4f);
 			startInsEnemy7 = false;
 		}
-		else if (count6 >= enemyLimit)
+		else if (count7 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke7");
 		}
@@ -376,7 +376,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke8", 22f);
 			startInsEnemy8 = false;
 		}
-		else if (count7 >= enemyLimit)
+		else if (count8 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke8");
 		}
@@ -385,7 +385,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke9", 4f);
 			startInsEnemy9 = false;
 		}
-		else if (count8 >= enemyLimit)
+		else if (count9 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke9");
 		}
@@ -394,7 +394,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke10", 15f);
 			startInsEnemy10 = false;
 		}
-		else if (count9 >= enemyLimit)
+		else if (count10 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke10");
 		}
@@ -403,7 +403,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke11", 12f);
 			startInsEnemy11 = false;
 		}
-		else if (count10 >= enemyLimit)
+		else if (count11 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke11");
 		}
@@ -412,7 +412,7 @@ public class EnemySpawner : MonoBehaviour
 			Invoke("TopEnemyInvoke12", 4f);
 			startInsEnemy12 = false;
 		}
-		else if (count11 >= enemyLimit)
+		else if (count12 >= enemyLimit)
 		{
 			CancelInvoke("TopEnemyInvoke12");
 		}
@@ -426,84 +426,84 @@ public class EnemySpawner : MonoBehaviour
 	{
 		enemyIns1 = (GameObject)UnityEngine.Object.Instantiate(enemy1, GameObject.Find("Enemy_Origin_pt1").transform.position, Quaternion.identity);
 		startInsEnemy1 = true;
-		count++;
+		count1++;
 	}
 
 	public virtual void TopEnemyInvoke2()
 	{
 		enemyIns2 = (GameObject)UnityEngine.Object.Instantiate(enemy2, GameObject.Find("Enemy_Origin_pt2").transform.position, Quaternion.identity);
 		startInsEnemy2 = true;
-		count1++;
+		count2++;
 	}
 
 	public virtual void TopEnemyInvoke3()
 	{
 		enemyIns3 = (GameObject)UnityEngine.Object.Instantiate(enemy3, GameObject.Find("Enemy_Origin_pt3").transform.position, Quaternion.identity);
 		startInsEnemy3 = true;
-		count2++;
+		count3++;
 	}
 
 	public virtual void TopEnemyInvoke4()
 	{
 		enemyIns4 = (GameObject)UnityEngine.Object.Instantiate(enemy4, GameObject.Find("Enemy_Origin_pt4").transform.position, Quaternion.identity);
 		startInsEnemy4 = true;
-		count3++;
+		count4++;
 	}
 
 	public virtual void TopEnemyInvoke5()
 	{
 		enemyIns5 = (GameObject)UnityEngine.Object.Instantiate(enemy5, GameObject.Find("Enemy_Origin_pt5").transform.position, Quaternion.identity);
 		startInsEnemy5 = true;
-		count4++;
+		count5++;
 	}
 
 	public virtual void TopEnemyInvoke6()
 	{
 		enemyIns6 = (GameObject)UnityEngine.Object.Instantiate(enemy6, GameObject.Find("Enemy_Origin_pt6").transform.position, Quaternion.identity);
 		startInsEnemy6 = true;
-		count5++;
+		count6++;
 	}
 
 	public virtual void TopEnemyInvoke7()
 	{
 		enemyIns7 = (GameObject)UnityEngine.Object.Instantiate(enemy7, GameObject.Find("Enemy_Origin_pt7").transform.position, Quaternion.identity);
 		startInsEnemy7 = true;
-		count6++;
+		count7++;
 	}
 
 	public virtual void TopEnemyInvoke8()
 	{
 		enemyIns8 = (GameObject)UnityEngine.Object.Instantiate(enemy8, GameObject.Find("Enemy_Origin_pt8").transform.position, Quaternion.identity);
 		startInsEnemy8 = true;
-		count7++;
+		count8++;
 	}
 
 	public virtual void TopEnemyInvoke9()
 	{
 		enemyIns9 = (GameObject)UnityEngine.Object.Instantiate(enemy9, GameObject.Find("Enemy_Origin_pt9").transform.position, Quaternion.identity);
 		startInsEnemy9 = true;
-		count8++;
+		count9++;
 	}
 
 	public virtual void TopEnemyInvoke10()
 	{
 		enemyIns10 = (GameObject)UnityEngine.Object.Instantiate(enemy10, GameObject.Find("Enemy_Origin_pt10").transform.position, Quaternion.identity);
 		startInsEnemy10 = true;
-		count9++;
+		count10++;
 	}
 
 	public virtual void TopEnemyInvoke11()
 	{
 		enemyIns11 = (GameObject)UnityEngine.Object.Instantiate(enemy11, GameObject.Find("Enemy_Origin_pt11").transform.position, Quaternion.identity);
 		startInsEnemy11 = true;
-		count10++;
+		count11++;
 	}
 
 	public virtual void TopEnemyInvoke12()
 	{
 		enemyIns12 = (GameObject)UnityEngine.Object.Instantiate(enemy12, GameObject.Find("Enemy_Origin_pt12").transform.position, Quaternion.identity);
 		startInsEnemy12 = true;
-		count11++;
+		count12++;
 	}
 
 	public virtual void Main()
