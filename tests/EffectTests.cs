@@ -4,7 +4,7 @@ using Xunit;
 public class EffectTests
 {
 	[Fact]
-	public void F1_TextureScrollerMovesTheBumpMapByTimeAndSpeed()
+	public void TextureScrollerMovesTheBumpMapByTimeAndSpeed()
 	{
 		EngineHost.Reset(1);
 		GameObject water = new GameObject("water");
@@ -20,7 +20,7 @@ public class EffectTests
 	}
 
 	[Fact]
-	public void F2_AnimationPlaysTheAttackAtHalfSpeed()
+	public void AnimationPlaysTheAttackAtHalfSpeed()
 	{
 		EngineHost.Reset(1);
 		GameObject dinosaur = new GameObject("Allosaurus");

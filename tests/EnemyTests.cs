@@ -27,7 +27,7 @@ public class EnemyTests
 	}
 
 	[Fact]
-	public void E1_EachPointGetsAnEnemyThatComesBackAfterThePointsDelay()
+	public void EachPointGetsAnEnemyThatComesBackAfterThePointsDelay()
 	{
 		BuildSpawnerScene(1);
 		Assert.Equal(12, GameObject.FindGameObjectsWithTag("Enemy").Length);
@@ -47,7 +47,7 @@ public class EnemyTests
 	[Theory]
 	[InlineData(0, 1)]
 	[InlineData(1, 2)]
-	public void E1_APointRespawnsAtMostEnemyLimitTimes(int enemyLimit, int enemies)
+	public void APointRespawnsAtMostEnemyLimitTimes(int enemyLimit, int enemies)
 	{
 		BuildSpawnerScene(enemyLimit);
 		int made = 1;
@@ -64,7 +64,7 @@ public class EnemyTests
 	}
 
 	[Fact]
-	public void E2_SevenPointsMakeFiveEnemiesEachThenCountTheObjectiveOnce()
+	public void SevenPointsMakeFiveEnemiesEachThenCountTheObjectiveOnce()
 	{
 		EngineHost.Reset(4);
 		GameController.Level4Objectives = 0;
@@ -113,7 +113,7 @@ public class EnemyTests
 	}
 
 	[Fact]
-	public void E3_PlayerInRangeSwitchesPatrolToChaseAndRoars()
+	public void PlayerInRangeSwitchesPatrolToChaseAndRoars()
 	{
 		GameObject holder = BuildActivationScene(5f);
 		EnemyActivation activation = holder.AddComponent<EnemyActivation>();
@@ -138,7 +138,7 @@ public class EnemyTests
 	}
 
 	[Fact]
-	public void E4_InRangeHitSoundsComeOneAtATimeThenTheGrowlLoops()
+	public void InRangeHitSoundsComeOneAtATimeThenTheGrowlLoops()
 	{
 		GameObject holder = BuildActivationScene(3f);
 		EnemyActivation1 activation = holder.AddComponent<EnemyActivation1>();
@@ -185,7 +185,7 @@ public class EnemyTests
 	}
 
 	[Fact]
-	public void E5_StaticEnemyAIRunsInRangeOrWhileDying()
+	public void StaticEnemyAIRunsInRangeOrWhileDying()
 	{
 		GameObject enemy = BuildActivationScene(StaticEnemyAI.enemyActivationDistance - 1);
 		enemy.AddComponent<UnityEngine.Animation>();
@@ -199,7 +199,7 @@ public class EnemyTests
 	[Theory]
 	[InlineData("Dead_2")]
 	[InlineData("Dead_HeadShot")]
-	public void E6_StaticEnemyAIInsRunsInRangeOrWhileDying(string deathClip)
+	public void StaticEnemyAIInsRunsInRangeOrWhileDying(string deathClip)
 	{
 		GameObject enemy = BuildActivationScene(StaticEnemyAI.enemyActivationDistance - 1);
 		enemy.AddComponent<UnityEngine.Animation>();
@@ -215,7 +215,7 @@ public class EnemyTests
 	[InlineData("Capsule", true)]
 	[InlineData("MainCamera", true)]
 	[InlineData("Untagged", false)]
-	public void E7_BulletHitOnThePlayerSetsTheBloodFlagAndTheBulletIsDestroyed(string tag, bool hit)
+	public void BulletHitOnThePlayerSetsTheBloodFlagAndTheBulletIsDestroyed(string tag, bool hit)
 	{
 		EngineHost.Reset(1);
 		MIniTanksBulletCollision bullet = new GameObject("bullet").AddComponent<MIniTanksBulletCollision>();

@@ -47,7 +47,7 @@ public class GameControllerTests
 	[InlineData(2, "80.000", "killed2")]
 	[InlineData(3, "90.000", "killed3")]
 	[InlineData(4, "100.000", "killed4")]
-	public void G1_StartSetsTheLevelsLimitAndObjectiveHud(int level, string timer, string objective)
+	public void StartSetsTheLevelsLimitAndObjectiveHud(int level, string timer, string objective)
 	{
 		GameController.timeleft123 = 5f;
 		GameController.kills = 7;
@@ -57,7 +57,7 @@ public class GameControllerTests
 	}
 
 	[Fact]
-	public void G1_CountdownStopsWhilePausedAndTheTimerHidesAtNoHealth()
+	public void CountdownStopsWhilePausedAndTheTimerHidesAtNoHealth()
 	{
 		GameController controller = LevelScene.Build(2);
 		for (int i = 0; i < 3; i++)
@@ -86,7 +86,7 @@ public class GameControllerTests
 	[InlineData(2, 2, 3)]
 	[InlineData(3, 1, 4)]
 	[InlineData(4, 1, 4)]
-	public void G2_LevelCompletesTheFrameAfterTheLastKillAndNextLoadsTheNextScene(int level, int remaining, int next)
+	public void LevelCompletesTheFrameAfterTheLastKillAndNextLoadsTheNextScene(int level, int remaining, int next)
 	{
 		GameController controller = Play(level, 10.5f);
 		KillAllBut(remaining);
@@ -108,7 +108,7 @@ public class GameControllerTests
 	}
 
 	[Fact]
-	public void G2_MainMenuLeavesTheCompletedLevel()
+	public void MainMenuLeavesTheCompletedLevel()
 	{
 		Play(1, 1f);
 		KillAllBut(2);
@@ -120,7 +120,7 @@ public class GameControllerTests
 	}
 
 	[Fact]
-	public void G3_TimeOutShowsGameOverOnceAndRetryReloadsTheScene()
+	public void TimeOutShowsGameOverOnceAndRetryReloadsTheScene()
 	{
 		GameController controller = Play(3, 90f);
 		Assert.True(GameController.isPlayer_dead);
@@ -141,7 +141,7 @@ public class GameControllerTests
 	}
 
 	[Fact]
-	public void G4_PauseMenuResumesRestartsAndLeaves()
+	public void PauseMenuResumesRestartsAndLeaves()
 	{
 		GameController controller = Play(1, 1f);
 		PlayerPrefs.SetString("Sound Status", "True");
@@ -175,7 +175,7 @@ public class GameControllerTests
 	}
 
 	[Fact]
-	public void G5_EachEnemyHitFlagCoversTheScreenUntilDrawBlood()
+	public void EachEnemyHitFlagCoversTheScreenUntilDrawBlood()
 	{
 		GameController controller = Play(1, 0f);
 		Action[] hits =
@@ -199,7 +199,7 @@ public class GameControllerTests
 	}
 
 	[Fact]
-	public void G6_EndTextureFlashEndsAfterSixHundredthsOfASecond()
+	public void EndTextureFlashEndsAfterSixHundredthsOfASecond()
 	{
 		GameController controller = Play(1, 0f);
 		controller.endtexture = true;
