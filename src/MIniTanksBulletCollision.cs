@@ -12,10 +12,6 @@ public class MIniTanksBulletCollision : MonoBehaviour
 
 	private float alpha;
 
-	static MIniTanksBulletCollision()
-	{
-	}
-
 	public virtual void OnCollisionEnter(Collision other)
 	{
 		print("minitank bullet is hitting:    " + other.gameObject.tag);
